@@ -93,6 +93,12 @@ namespace Robotics.Proxy
     }
 
     /// <summary>
+    /// Oak_P Operations Port
+    /// </summary>
+    public class Oak_POperations : Port<Microsoft.Dss.Core.IDssSerializable> {
+    }
+
+    /// <summary>
     /// Oak_P Main Operations Port
     /// </summary>
     public class CombinedOperationsPort : Microsoft.Dss.Core.DssCombinedOperationsPort {
