@@ -59,11 +59,11 @@ namespace Robotics.Proxy{
         {
             // Throws InvalidCastException if target is another IDssSerializable type, and
             // NullReferenceException on the first assignment if target is null.
-            var this_ = (Oak_PState)target;
-            this_._UserDeviceName = _UserDeviceName;
-            this_._Temperature = _Temperature;
-            this_._Pressure = _Pressure;
-            this_._FrameNumber = _FrameNumber;
+            var typedTarget = (Oak_PState)target;
+            typedTarget._UserDeviceName = _UserDeviceName;
+            typedTarget._Temperature = _Temperature;
+            typedTarget._Pressure = _Pressure;
+            typedTarget._FrameNumber = _FrameNumber;
         }
         
         public virtual object Clone()

@@ -46,9 +46,9 @@ namespace Robotics.Proxy{
         {
             // A wrong target type throws InvalidCastException, and a null target throws
             // NullReferenceException on the next line.
-            var this_ = (SetLedModeQuery)target;
-            this_._VolatileMem = _VolatileMem;
-            this_._LedMode = _LedMode;
+            var typedTarget = (SetLedModeQuery)target;
+            typedTarget._VolatileMem = _VolatileMem;
+            typedTarget._LedMode = _LedMode;
         }
         
         public virtual object Clone()
@@ -99,8 +99,8 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (GetLedModeQuery)target;
-            this_._VolatileMem = _VolatileMem;
+            var typedTarget = (GetLedModeQuery)target;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -148,8 +148,8 @@ namespace Robotics.Proxy{
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
             // Same cast rule as the other CopyTo methods: the target must be a GetLedModeResponse.
-            var this_ = (GetLedModeResponse)target;
-            this_._LedMode = _LedMode;
+            var typedTarget = (GetLedModeResponse)target;
+            typedTarget._LedMode = _LedMode;
         }
         
         public virtual object Clone()

@@ -46,9 +46,9 @@ namespace Robotics.Proxy{
         {
             // Copies both fields onto an existing object; the cast throws if the target is of
             // another message type.
-            var this_ = (SetReportModeQuery)target;
-            this_._VolatileMem = _VolatileMem;
-            this_._ReportMode = _ReportMode;
+            var typedTarget = (SetReportModeQuery)target;
+            typedTarget._VolatileMem = _VolatileMem;
+            typedTarget._ReportMode = _ReportMode;
         }
         
         public virtual object Clone()
@@ -99,8 +99,8 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (GetReportModeQuery)target;
-            this_._VolatileMem = _VolatileMem;
+            var typedTarget = (GetReportModeQuery)target;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -148,8 +148,8 @@ namespace Robotics.Proxy{
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
             // Throws InvalidCastException when target is not a GetReportModeResponse.
-            var this_ = (GetReportModeResponse)target;
-            this_._ReportMode = _ReportMode;
+            var typedTarget = (GetReportModeResponse)target;
+            typedTarget._ReportMode = _ReportMode;
         }
         
         public virtual object Clone()

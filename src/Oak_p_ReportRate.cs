@@ -36,8 +36,8 @@ namespace Robotics.Proxy{
         {
             // The cast fails with InvalidCastException for any other message type and leaves
             // target untouched.
-            var this_ = (GetReportRateQuery)target;
-            this_._VolatileMem = _VolatileMem;
+            var typedTarget = (GetReportRateQuery)target;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -84,8 +84,8 @@ namespace Robotics.Proxy{
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
             // Overwrites the target's rate, which is the only field this type has.
-            var this_ = (GetReportRateResponse)target;
-            this_._ReportRate = _ReportRate;
+            var typedTarget = (GetReportRateResponse)target;
+            typedTarget._ReportRate = _ReportRate;
         }
         
         public virtual object Clone()
@@ -143,11 +143,11 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (SetReportRateQuery)target;
+            var typedTarget = (SetReportRateQuery)target;
             // Assigns the backing fields directly rather than going through the properties, so any
             // logic added to the setters would not run here.
-            this_._ReportRate = _ReportRate;
-            this_._VolatileMem = _VolatileMem;
+            typedTarget._ReportRate = _ReportRate;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()

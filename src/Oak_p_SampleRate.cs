@@ -45,9 +45,9 @@ namespace Robotics.Proxy{
         {
             // A null target passes the cast and then throws NullReferenceException on the first
             // assignment.
-            var this_ = (SetSampleRateQuery)target;
-            this_._SampleRate = _SampleRate;
-            this_._VolatileMem = _VolatileMem;
+            var typedTarget = (SetSampleRateQuery)target;
+            typedTarget._SampleRate = _SampleRate;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -100,9 +100,9 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (GetSampleRateQuery)target;
+            var typedTarget = (GetSampleRateQuery)target;
             // Copies the single flag; the cast throws InvalidCastException for any other type.
-            this_._VolatileMem = _VolatileMem;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -149,8 +149,8 @@ namespace Robotics.Proxy{
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
             // Only the rate needs copying, and an int carries no shared reference.
-            var this_ = (GetSampleRateResponse)target;
-            this_._SampleRate = _SampleRate;
+            var typedTarget = (GetSampleRateResponse)target;
+            typedTarget._SampleRate = _SampleRate;
         }
         
         public virtual object Clone()

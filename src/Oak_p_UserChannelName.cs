@@ -56,10 +56,10 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (SetUserChannelNameQuery)target;
-            this_._Channel = _Channel;
-            this_._UserChannelName = _UserChannelName;
-            this_._VolatileMem = _VolatileMem;
+            var typedTarget = (SetUserChannelNameQuery)target;
+            typedTarget._Channel = _Channel;
+            typedTarget._UserChannelName = _UserChannelName;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -132,10 +132,10 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (GetUserChannelNameQuery)target;
+            var typedTarget = (GetUserChannelNameQuery)target;
             // Copies both value fields; the cast throws for any other message type.
-            this_._Channel = _Channel;
-            this_._VolatileMem = _VolatileMem;
+            typedTarget._Channel = _Channel;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()

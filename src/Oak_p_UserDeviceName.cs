@@ -45,12 +45,12 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (SetUserDeviceNameQuery)target;
+            var typedTarget = (SetUserDeviceNameQuery)target;
             // Both objects share the same string instance. Because .NET strings are immutable, a
             // later change to either object replaces its reference rather than altering the shared
             // text.
-            this_._UserDeviceName = _UserDeviceName;
-            this_._VolatileMem = _VolatileMem;
+            typedTarget._UserDeviceName = _UserDeviceName;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -108,8 +108,8 @@ namespace Robotics.Proxy{
         
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
-            var this_ = (GetUserDeviceNameQuery)target;
-            this_._VolatileMem = _VolatileMem;
+            var typedTarget = (GetUserDeviceNameQuery)target;
+            typedTarget._VolatileMem = _VolatileMem;
         }
         
         public virtual object Clone()
@@ -157,8 +157,8 @@ namespace Robotics.Proxy{
         public virtual void CopyTo(global::Microsoft.Dss.Core.IDssSerializable target)
         {
             // The cast throws InvalidCastException unless target is a GetUserDeviceNameResponse.
-            var this_ = (GetUserDeviceNameResponse)target;
-            this_._UserDeviceName = _UserDeviceName;
+            var typedTarget = (GetUserDeviceNameResponse)target;
+            typedTarget._UserDeviceName = _UserDeviceName;
         }
         
         public virtual object Clone()
