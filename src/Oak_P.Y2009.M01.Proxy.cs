@@ -49,7 +49,7 @@ namespace Robotics.Proxy
         {
             // The caller gets this port back and waits on it for the CreateResponse; posting below
             // does not block, so the result always arrives here later.
-            DsspResponsePort<CreateResponse> activity = new DsspResponsePort<CreateResponse>();
+            DsspResponsePort<CreateResponse> responsePort = new DsspResponsePort<CreateResponse>();
             // The contract identifier chooses which service type the constructor starts; the
             // service string is passed through unchanged.
             ServiceInfoType serviceInfo = new ServiceInfoType(Identifier, service);
@@ -58,11 +58,11 @@ namespace Robotics.Proxy
             // it is empty, so PartnerList becomes an empty list.
             if (partners != null)
                 serviceInfo.PartnerList = new List<PartnerType>(partners);
-            // Create pairs the service description with the activity port, which is where the
+            // Create pairs the service description with the response port, which is where the
             // constructor's reply is delivered.
-            Create create = new Create(serviceInfo, activity);
+            Create create = new Create(serviceInfo, responsePort);
             constructorServicePort.Post(create);
-            return activity;
+            return responsePort;
         }
         
         /// <summary>
@@ -78,7 +78,7 @@ namespace Robotics.Proxy
         ///</example>
         public static DsspResponsePort<CreateResponse> CreateService(ConstructorPort constructorServicePort, params PartnerType[] partners)
         {
-            DsspResponsePort<CreateResponse> activity = new DsspResponsePort<CreateResponse>();
+            DsspResponsePort<CreateResponse> responsePort = new DsspResponsePort<CreateResponse>();
             // Same steps as the other overload, but the service argument is null instead of a
             // caller-chosen string.
             ServiceInfoType serviceInfo = new ServiceInfoType(Identifier, null);
@@ -86,9 +86,9 @@ namespace Robotics.Proxy
             if (partners != null)
                 serviceInfo.PartnerList = new List<PartnerType>(partners);
 
-            Create create = new Create(serviceInfo, activity);
+            Create create = new Create(serviceInfo, responsePort);
             constructorServicePort.Post(create);
-            return activity;
+            return responsePort;
         }
     }
 
